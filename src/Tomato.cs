@@ -1,0 +1,4 @@
+namespace Tomato.Exceptions
+{
+	public class NotFoundComponentException( string message ) : System.Exception( message );
+}
