@@ -14,9 +14,7 @@ namespace UnityButton
 		{
 			var buttonCreator = new UguiButtonCreator();
 			var buttonTemplate = buttonCreator.Create();
-			// Mount returns UnityButton, so this cast never yields null unless Mount changes.
-			var button = Mount( buttonTemplate ) as UnityButton;
-			return button;
+			return Mount( buttonTemplate );
 		}
 
 		public IControl Mount( GameObject controlTemplate )
