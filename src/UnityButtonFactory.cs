@@ -39,11 +39,11 @@ namespace UnityButton
 			// the same root object as the button.
 			var unityButton =
 				controlTemplate.AddComponentAndInitialize<UnityButton>();
-			var imageObject = MountImage( controlTemplate );
+			var imageControl = MountImage( controlTemplate );
 
 			// A factory returning another type leaves these fields null without an error.
 			unityButton.TextControl = textControl as UnityText.UnityText;
-			unityButton.ImageControl = imageObject as UnityImage.UnityImage;
+			unityButton.ImageControl = imageControl as UnityImage.UnityImage;
 			return unityButton;
 		}
 
