@@ -5,7 +5,7 @@ namespace UnityButton
 	using UnityEngine;
 
 	[ControlCatalogAttribute(Type = ControlCatalogAttribute.CatalogType.Basics)]
-	[Autofac.RegisterAttribute(typeof(IControlInfo), "UnityButtonInfo")]
+	[RegisterAttribute(typeof(IControlInfo), "UnityButtonInfo")]
 	public class UnityButtonInfo : IControlInfo
 	{
 		/// <summary>
